@@ -400,11 +400,11 @@ public class player2 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Uses setlevel directly as the scene build index, with no offset added.
+	/// Opens setlevel's level scene, build index setlevel plus three, as LoadLevelN does.
 	/// </summary>
 	public void LoadLevel(){
         Constants.LevelScreen = false;
-        Application.LoadLevel (setlevel);
+        Application.LoadLevel (setlevel + 3);
 	}
 
 }
