@@ -77,9 +77,10 @@ public static class Scene
     public static void Show(string typeName)
     {
         var type = Script(typeName);
+        MonoBehaviour script = null;
         foreach (var field in type.GetFields(fields))
         {
-            var value = field.GetValue(field.IsStatic ? null : Find(type));
+            var value = field.GetValue(field.IsStatic ? null : script ?? (script = Find(type)));
             var gameObject = value as GameObject;
             var transform = value as Transform;
             var text = value as Text;

@@ -23,8 +23,9 @@ namespace UnityEngine
         /// <summary>The engine's part each frame: goes on with every routine whose wait is over.</summary>
         public static void ResumeCoroutines()
         {
-            var due = waiting.FindAll(entry => entry.Key <= DateTime.Now);
-            waiting.RemoveAll(entry => entry.Key <= DateTime.Now);
+            var now = DateTime.Now;
+            var due = waiting.FindAll(entry => entry.Key <= now);
+            waiting.RemoveAll(entry => entry.Key <= now);
             foreach (var entry in due) Step(entry.Value);
         }
 
