@@ -56,7 +56,7 @@ public class Path_Reverse : MonoBehaviour
         // passes. Any collider entering checks the selected truck.
         if (truck.transform.rotation.eulerAngles.y < AngleLT && truck.transform.rotation.eulerAngles.y > AngleGT)
         {
-                UnityEngine.MonoBehaviour.print("if ki condition mai aaya");
+                print("if ki condition mai aaya");
                 Green.SetActive(true);
                 Constants.xp += 20;
                 xp = Constants.xp;
@@ -72,7 +72,7 @@ public class Path_Reverse : MonoBehaviour
 
         else
         {
-            UnityEngine.MonoBehaviour.print("Else ki condition mai ku aya?");
+            print("Else ki condition mai ku aya?");
             StartCoroutine(timi());
            
         }
