@@ -73,11 +73,11 @@ public class Path_Reverse : MonoBehaviour
         else
         {
             print("Else ki condition mai ku aya?");
-            StartCoroutine(timi());
+            StartCoroutine(ShowUltajabhai());
            
         }
     }
-    IEnumerator timi()
+    IEnumerator ShowUltajabhai()
     {
         ultajabhai.SetActive(true);
         // Overlapping failed entries each start a timer; the first to finish hides ultajabhai.
